@@ -2324,12 +2324,19 @@ namespace Can32IniEditor
             DialogNewEDIABASSection dlg = new DialogNewEDIABASSection();
 
             // set default CAN Port number
+            // The sections come in no order, so the search repeats until no section uses the port.
             int ckankey = 1;
-            foreach (EDIABAS_X_Data ediabas_x_data in ediabasSectionData.Values)
+            bool portUsed = true;
+            while (portUsed)
             {
-                if (ckankey == ediabas_x_data.CANPort)
+                portUsed = false;
+                foreach (EDIABAS_X_Data ediabas_x_data in ediabasSectionData.Values)
                 {
-                    ckankey++;
+                    if (ckankey == ediabas_x_data.CANPort)
+                    {
+                        ckankey++;
+                        portUsed = true;
+                    }
                 }
             }
             // This is only the starting value. The user can change it in the dialog.
