@@ -57,10 +57,11 @@ namespace Ediabas
         /// </summary>
         private static string IniValue(string key)
         {
-            if (!File.Exists(IniPath())) return null;
+            string path = IniPath();
+            if (!File.Exists(path)) return null;
 
             string section = "";
-            foreach (string line in File.ReadAllLines(IniPath()))
+            foreach (string line in File.ReadAllLines(path))
             {
                 string text = line.Trim();
                 if (text.StartsWith("[") && text.EndsWith("]"))
@@ -148,8 +149,8 @@ namespace Ediabas
 
         public static bool apiInitExt(string ifh, string unit, string app, string reserved)
         {
-            string name = (ifh == null || ifh.Length == 0) ? IniValue("Interface") : ifh;
             string configured = IniValue("Interface");
+            string name = (ifh == null || ifh.Length == 0) ? configured : ifh;
 
             if (name == null || configured == null || !string.Equals(name, configured, StringComparison.OrdinalIgnoreCase))
             {

@@ -23,7 +23,6 @@ typedef struct {
     size_t size;
     Line *lines;
     size_t count;
-    int exists;
 } IniFile;
 
 static void ini_load(IniFile *ini, const char *path)
@@ -34,7 +33,6 @@ static void ini_load(IniFile *ini, const char *path)
     memset(ini, 0, sizeof(*ini));
     if (file != NULL) {
         long size;
-        ini->exists = 1;
         fseek(file, 0, SEEK_END);
         size = ftell(file);
         fseek(file, 0, SEEK_SET);
@@ -204,8 +202,6 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
     ini_load(&ini, path);
     if (find_key(&ini, find_section(&ini, section), key, &value_start, &value_len) >= 0) {
         value = ini.data;
-    } else {
-        value_start = 0;
     }
     if (value_len > (size_t)size - 1) {
         value_len = (size_t)size - 1;
