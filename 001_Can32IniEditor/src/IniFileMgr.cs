@@ -23,7 +23,7 @@ namespace Can32IniEditor
         [DllImport("kernel32")]
         private static extern int GetPrivateProfileSectionNames(byte[] lpszReturnBuffer, int nSize, string lpFileName);
         [DllImport("kernel32")]
-        private static extern int WritePrivateProfileSection(string section, string[] entries, string filePath);
+        private static extern int WritePrivateProfileSection(string section, byte[] entries, string filePath);
 
         #endregion  //DLL Imports
         
@@ -150,7 +150,10 @@ namespace Can32IniEditor
             string[] SectionEntries
         )
         {
-            WritePrivateProfileSection(IniSection, SectionEntries, IniFileName);
+            // The entries go as one block of NUL-ended strings with one more NUL at its end, in
+            // the ANSI encoding like the names above. Null deletes the section.
+            WritePrivateProfileSection(IniSection, SectionEntries == null ? null :
+                System.Text.Encoding.Default.GetBytes(String.Join("\0", SectionEntries) + "\0\0"), IniFileName);
         }
         #endregion //static Interface
     }

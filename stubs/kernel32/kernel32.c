@@ -125,6 +125,20 @@ static size_t section_end(const IniFile *ini, size_t header)
     return i;
 }
 
+/* Index of the section's last line that is not blank, or header when there is none. */
+static size_t last_line(const IniFile *ini, size_t header)
+{
+    size_t last = header, i, end = section_end(ini, header);
+    for (i = header + 1; i < end; i++) {
+        size_t s = ini->lines[i].start, l = ini->lines[i].len;
+        trim(ini->data, &s, &l);
+        if (l > 0) {
+            last = i;
+        }
+    }
+    return last;
+}
+
 /* Finds the key's line in the section; gives the trimmed value. Returns the line index or -1. */
 static long find_key(const IniFile *ini, long header, const char *key, size_t *value_start, size_t *value_len)
 {
@@ -253,14 +267,7 @@ long WritePrivateProfileString(const char *section, const char *key, const char 
         return 1;
     } else if (header >= 0) {
         /* add the key after the last line of the section that is not blank */
-        size_t last = (size_t)header, i, end = section_end(&ini, (size_t)header);
-        for (i = (size_t)header + 1; i < end; i++) {
-            size_t s = ini.lines[i].start, l = ini.lines[i].len;
-            trim(ini.data, &s, &l);
-            if (l > 0) {
-                last = i;
-            }
-        }
+        size_t last = last_line(&ini, (size_t)header);
         if (ini.lines[last].next > ini.lines[last].start + ini.lines[last].len) {
             cut = resume = ini.lines[last].next;
             sprintf(text, "%s=%s%s", key, value, eol);
@@ -314,11 +321,48 @@ int GetPrivateProfileSectionNames(char *buffer, int size, const char *path)
     return (int)pos;
 }
 
-int WritePrivateProfileSection(const char *section, const char **entries, const char *path)
+int WritePrivateProfileSection(const char *section, const char *entries, const char *path)
 {
-    /* IniFileMgr passes no entries, which deletes the section */
-    if (section == NULL || path == NULL || entries != NULL) {
+    IniFile ini;
+    long header;
+    size_t length = 0, cut, resume;
+    const char *entry, *eol;
+    char *text, *end;
+    int ok;
+
+    if (section == NULL || path == NULL) {
         return 0;
     }
-    return delete_section(section, path);
+    if (entries == NULL) {
+        return delete_section(section, path);
+    }
+    /* entries is a block of "key=value" strings, each ended by a NUL, and one more NUL at its end */
+    for (entry = entries; *entry != '\0'; entry += strlen(entry) + 1) {
+        length += strlen(entry) + 2;
+    }
+    ini_load(&ini, path);
+    eol = line_end(&ini);
+    text = malloc(strlen(section) + length + 8);
+    end = text;
+    *end = '\0';
+    header = find_section(&ini, section);
+    if (header >= 0) {
+        /* keep the header and the blank lines after the section, replace the lines between */
+        cut = ini.lines[header].next;
+        resume = ini.lines[last_line(&ini, (size_t)header)].next;
+        if (cut == ini.lines[header].start + ini.lines[header].len) {
+            end += sprintf(end, "%s", eol);
+        }
+    } else {
+        /* add the section at the end of the file, or create the file */
+        cut = resume = ini.size;
+        end += sprintf(end, "%s[%s]%s", ini.size > 0 && ini.data[ini.size - 1] != '\n' ? eol : "", section, eol);
+    }
+    for (entry = entries; *entry != '\0'; entry += strlen(entry) + 1) {
+        end += sprintf(end, "%s%s", entry, eol);
+    }
+    ok = ini_save(&ini, path, cut, text, resume);
+    free(text);
+    ini_free(&ini);
+    return ok;
 }

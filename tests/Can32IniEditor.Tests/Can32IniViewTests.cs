@@ -286,6 +286,18 @@ namespace Can32IniEditor.Tests
             Assert.Empty(Items(ediabas));
         }
 
+        [Fact]
+        public void WrittenSectionTakesTheGivenEntries()
+        {
+            IniFileMgr.IniWriteSection(this.IniPath, "Ediabas_2", new string[] { "CAN_RxQueue=512", "CAN_BTR0=0x41" });
+
+            Assert.Equal("512", Value("Ediabas_2", "CAN_RxQueue"));
+            Assert.Equal("0x41", Value("Ediabas_2", "CAN_BTR0"));
+            Assert.Null(Value("Ediabas_2", "CAN_ExtIDs"));
+            Assert.Equal("4096", Value("Ediabas_1", "CAN_RxQueue"));
+            Assert.Equal(new List<string> { "General", "Ediabas_1", "Ediabas_2", "Tester_0", "Tester_1" }, Sections());
+        }
+
         #endregion
 
         #region Tester_N sections
