@@ -3476,7 +3476,7 @@ namespace Can32IniEditor
                 textBoxCAN_BTR1.Enabled = false;
 
                 textBoxCAN_BTR0.Text = Can32IniEditorDefines.CAN32_INI_DEFAULT_CAN_BTR0_BAUDRATE_250;
-                textBoxCAN_BTR1.Text = Can32IniEditorDefines.CAN32_INI_DEFAULT_CAN_BTR1_BAUDRATE_100;
+                textBoxCAN_BTR1.Text = Can32IniEditorDefines.CAN32_INI_DEFAULT_CAN_BTR1_BAUDRATE_250;
             }
             else
             if (Can32IniEditorDefines.BAUDRATE_500 == baudrate)
@@ -3485,7 +3485,7 @@ namespace Can32IniEditor
                 textBoxCAN_BTR1.Enabled = false;
 
                 textBoxCAN_BTR0.Text = Can32IniEditorDefines.CAN32_INI_DEFAULT_CAN_BTR0_BAUDRATE_500;
-                textBoxCAN_BTR1.Text = Can32IniEditorDefines.CAN32_INI_DEFAULT_CAN_BTR1_BAUDRATE_100;
+                textBoxCAN_BTR1.Text = Can32IniEditorDefines.CAN32_INI_DEFAULT_CAN_BTR1_BAUDRATE_500;
             }
             else
             if (Can32IniEditorDefines.BAUDRATE_USER == baudrate)
