@@ -25,7 +25,10 @@ namespace Can32IniEditor
             {
                 registryKey = Registry.CurrentUser.CreateSubKey("Software\\IXVIVAN\\Can32IniEditor");
             }
-            return registryKey.GetValue("can32inifile", "").ToString();
+            using (registryKey)
+            {
+                return registryKey.GetValue("can32inifile", "").ToString();
+            }
         }
         
         /// <summary>

@@ -202,13 +202,18 @@ namespace Can32IniEditor
             }
             // Assigning the text raises TextChanged, so a stored path to a Can32.ini is loaded at
             // startup.
-            textBoxIniFile.Text = registryKey.GetValue("can32inifile", "").ToString();
+            using (registryKey)
+            {
+                textBoxIniFile.Text = registryKey.GetValue("can32inifile", "").ToString();
+            }
         }
         
         private void SaveConfig()
         {
-            RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\IXVIVAN\\Can32IniEditor", true);
-            registryKey.SetValue("can32inifile", textBoxIniFile.Text);
+            using (RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\IXVIVAN\\Can32IniEditor", true))
+            {
+                registryKey.SetValue("can32inifile", textBoxIniFile.Text);
+            }
         }
 
         void ButtonSelectFileClick(object sender, EventArgs e)
