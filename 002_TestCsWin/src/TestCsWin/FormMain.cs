@@ -279,7 +279,7 @@ namespace TestCsWin
         private void ButtonRun_Click(object sender, System.EventArgs e)
         {
             string msg;
-            msg = "\"" + this.TextEcu.Text + "\", \"" + this.TextJob.Text + "\", \"" + this.TextParam.Text;
+            msg = "\"" + this.TextEcu.Text + "\", \"" + this.TextJob.Text + "\", \"" + this.TextParam.Text + "\"";
             this.setOutputInfo("Job " + msg + " . . .");
             // Repaints now, because doJob blocks this thread until the job ends.
             this.Update();
