@@ -571,7 +571,7 @@ namespace Can32IniEditor
         #region controls
 
         private GroupBox groupBoxGeneral;
-        private Label label;
+        private Label labelTesterCount;
         private TextBox textBoxTesterCount;
         private Label labelLogging;
         private ComboBox comboBoxLogging;
@@ -581,13 +581,13 @@ namespace Can32IniEditor
         private ComboBox comboBoxEDIABAS;
         private Button buttonAddEDIABAS;
         private Button buttonRemoveEDIABAS;
-        private Label label2;
+        private Label labelCAN_RxQueue;
         private TextBox textBoxCAN_RxQueue;
         private Label labelCAN_ExtIDs;
         private ComboBox comboBoxCAN_ExtIDs;
-        private Label label3;
+        private Label labelCAN_BTR0;
         private TextBox textBoxCAN_BTR0;
-        private Label label4;
+        private Label labelCAN_BTR1;
         private TextBox textBoxCAN_BTR1;
         private Label labelBaudrate;
         private ComboBox comboBoxBaudrate;
@@ -613,7 +613,7 @@ namespace Can32IniEditor
         private TextBox textBoxOSEK_RxID;
         private Label labelOSEK_TxID;
         private TextBox textBoxOSEK_TxID;
-        private Label label5OSEK_BS;
+        private Label labelOSEK_BS;
         private TextBox textBoxOSEK_BS;
         private Label labelOSEK_STmin;
         private TextBox textBoxOSEK_STmin;
@@ -742,7 +742,7 @@ namespace Can32IniEditor
         private void InitializeComponent()
         {
             groupBoxGeneral = new GroupBox();
-            label = new Label();
+            labelTesterCount = new Label();
             textBoxTesterCount = new TextBox();
             labelLogging = new Label();
             comboBoxLogging = new ComboBox();
@@ -752,13 +752,13 @@ namespace Can32IniEditor
             comboBoxEDIABAS = new ComboBox();
             buttonAddEDIABAS = new Button();
             buttonRemoveEDIABAS = new Button();
-            label2 = new Label();
+            labelCAN_RxQueue = new Label();
             textBoxCAN_RxQueue = new TextBox();
             labelCAN_ExtIDs = new Label();
             comboBoxCAN_ExtIDs = new ComboBox();
-            label3 = new Label();
+            labelCAN_BTR0 = new Label();
             textBoxCAN_BTR0 = new TextBox();
-            label4 = new Label();
+            labelCAN_BTR1 = new Label();
             textBoxCAN_BTR1 = new TextBox();
             labelBaudrate = new Label();
             comboBoxBaudrate = new ComboBox();
@@ -784,7 +784,7 @@ namespace Can32IniEditor
             textBoxOSEK_RxID = new TextBox();
             labelOSEK_TxID = new Label();
             textBoxOSEK_TxID = new TextBox();
-            label5OSEK_BS = new Label();
+            labelOSEK_BS = new Label();
             textBoxOSEK_BS = new TextBox();
             labelOSEK_STmin = new Label();
             textBoxOSEK_STmin = new TextBox();
@@ -850,7 +850,7 @@ namespace Can32IniEditor
             groupBoxGeneral.Controls.Add(labelLogging);
             groupBoxGeneral.Controls.Add(comboBoxLogging);
             groupBoxGeneral.Controls.Add(textBoxTesterCount);
-            groupBoxGeneral.Controls.Add(label);
+            groupBoxGeneral.Controls.Add(labelTesterCount);
             groupBoxGeneral.FlatStyle = FlatStyle.System;
             groupBoxGeneral.Location = new System.Drawing.Point(8, 8);
             groupBoxGeneral.Name = "groupBoxGeneral";
@@ -859,13 +859,13 @@ namespace Can32IniEditor
             groupBoxGeneral.TabStop = false;
             groupBoxGeneral.Text = "Allgemeine Einstellungen";
 
-            // label
-            label.FlatStyle = FlatStyle.System;
-            label.Location = new System.Drawing.Point(8, 24);
-            label.Name = "label";
-            label.Size = new System.Drawing.Size(80, 24);
-            label.TabIndex = 0;
-            label.Text = "TesterCount";
+            // labelTesterCount
+            labelTesterCount.FlatStyle = FlatStyle.System;
+            labelTesterCount.Location = new System.Drawing.Point(8, 24);
+            labelTesterCount.Name = "labelTesterCount";
+            labelTesterCount.Size = new System.Drawing.Size(80, 24);
+            labelTesterCount.TabIndex = 0;
+            labelTesterCount.Text = "TesterCount";
 
             // textBoxTesterCount
             textBoxTesterCount.BorderStyle = BorderStyle.FixedSingle;
@@ -908,11 +908,11 @@ namespace Can32IniEditor
             groupBoxEDIABAS.Controls.Add(buttonAddEDIABAS);
             groupBoxEDIABAS.Controls.Add(labelSectionCAN);
             groupBoxEDIABAS.Controls.Add(textBoxCAN_BTR1);
-            groupBoxEDIABAS.Controls.Add(label4);
+            groupBoxEDIABAS.Controls.Add(labelCAN_BTR1);
             groupBoxEDIABAS.Controls.Add(textBoxCAN_BTR0);
-            groupBoxEDIABAS.Controls.Add(label3);
+            groupBoxEDIABAS.Controls.Add(labelCAN_BTR0);
             groupBoxEDIABAS.Controls.Add(textBoxCAN_RxQueue);
-            groupBoxEDIABAS.Controls.Add(label2);
+            groupBoxEDIABAS.Controls.Add(labelCAN_RxQueue);
             groupBoxEDIABAS.Controls.Add(comboBoxEDIABAS);
             groupBoxEDIABAS.FlatStyle = FlatStyle.System;
             groupBoxEDIABAS.Location = new System.Drawing.Point(8, 72);
@@ -955,12 +955,12 @@ namespace Can32IniEditor
             buttonRemoveEDIABAS.Text = "Entfernen";
             buttonRemoveEDIABAS.Click += new EventHandler(ButtonRemoveEDIABASClick);
 
-            // label2
-            label2.FlatStyle = FlatStyle.System;
-            label2.Location = new System.Drawing.Point(8, 56);
-            label2.Name = "label2";
-            label2.TabIndex = 1;
-            label2.Text = "CAN_RxQueue";
+            // labelCAN_RxQueue
+            labelCAN_RxQueue.FlatStyle = FlatStyle.System;
+            labelCAN_RxQueue.Location = new System.Drawing.Point(8, 56);
+            labelCAN_RxQueue.Name = "labelCAN_RxQueue";
+            labelCAN_RxQueue.TabIndex = 1;
+            labelCAN_RxQueue.Text = "CAN_RxQueue";
 
             // textBoxCAN_RxQueue
             textBoxCAN_RxQueue.Location = new System.Drawing.Point(128, 56);
@@ -987,13 +987,13 @@ namespace Can32IniEditor
             comboBoxCAN_ExtIDs.TabIndex = 11;
             comboBoxCAN_ExtIDs.SelectedIndexChanged += new EventHandler(ComboBoxCAN_ExtIDsSelectedIndexChanged);
 
-            // label3
-            label3.FlatStyle = FlatStyle.System;
-            label3.Location = new System.Drawing.Point(8, 88);
-            label3.Name = "label3";
-            label3.Size = new System.Drawing.Size(64, 23);
-            label3.TabIndex = 4;
-            label3.Text = "CAN_BTR0";
+            // labelCAN_BTR0
+            labelCAN_BTR0.FlatStyle = FlatStyle.System;
+            labelCAN_BTR0.Location = new System.Drawing.Point(8, 88);
+            labelCAN_BTR0.Name = "labelCAN_BTR0";
+            labelCAN_BTR0.Size = new System.Drawing.Size(64, 23);
+            labelCAN_BTR0.TabIndex = 4;
+            labelCAN_BTR0.Text = "CAN_BTR0";
 
             // textBoxCAN_BTR0
             textBoxCAN_BTR0.Location = new System.Drawing.Point(128, 88);
@@ -1004,13 +1004,13 @@ namespace Can32IniEditor
             textBoxCAN_BTR0.TextAlign = HorizontalAlignment.Right;
             textBoxCAN_BTR0.TextChanged += new EventHandler(TextBoxCAN_BTR0TextChanged);
 
-            // label4
-            label4.FlatStyle = FlatStyle.System;
-            label4.Location = new System.Drawing.Point(224, 88);
-            label4.Name = "label4";
-            label4.Size = new System.Drawing.Size(64, 23);
-            label4.TabIndex = 6;
-            label4.Text = "CAN_BTR1";
+            // labelCAN_BTR1
+            labelCAN_BTR1.FlatStyle = FlatStyle.System;
+            labelCAN_BTR1.Location = new System.Drawing.Point(224, 88);
+            labelCAN_BTR1.Name = "labelCAN_BTR1";
+            labelCAN_BTR1.Size = new System.Drawing.Size(64, 23);
+            labelCAN_BTR1.TabIndex = 6;
+            labelCAN_BTR1.Text = "CAN_BTR1";
 
             // textBoxCAN_BTR1
             textBoxCAN_BTR1.Location = new System.Drawing.Point(352, 88);
@@ -1078,7 +1078,7 @@ namespace Can32IniEditor
             groupBoxUnit.Controls.Add(labelOSEK_STmin);
             groupBoxUnit.Controls.Add(labelOSEK_UseFC);
             groupBoxUnit.Controls.Add(textBoxOSEK_BS);
-            groupBoxUnit.Controls.Add(label5OSEK_BS);
+            groupBoxUnit.Controls.Add(labelOSEK_BS);
             groupBoxUnit.Controls.Add(textBoxOSEK_TxID);
             groupBoxUnit.Controls.Add(labelOSEK_TxID);
             groupBoxUnit.Controls.Add(textBoxOSEK_RxID);
@@ -1269,13 +1269,13 @@ namespace Can32IniEditor
             textBoxOSEK_TxID.TextAlign = HorizontalAlignment.Right;
             textBoxOSEK_TxID.TextChanged += new EventHandler(TextBoxOSEK_TxIDTextChanged);
 
-            // label5OSEK_BS
-            label5OSEK_BS.FlatStyle = FlatStyle.System;
-            label5OSEK_BS.Location = new System.Drawing.Point(224, 56);
-            label5OSEK_BS.Name = "label5OSEK_BS";
-            label5OSEK_BS.Size = new System.Drawing.Size(120, 23);
-            label5OSEK_BS.TabIndex = 18;
-            label5OSEK_BS.Text = "OSEK_BS";
+            // labelOSEK_BS
+            labelOSEK_BS.FlatStyle = FlatStyle.System;
+            labelOSEK_BS.Location = new System.Drawing.Point(224, 56);
+            labelOSEK_BS.Name = "labelOSEK_BS";
+            labelOSEK_BS.Size = new System.Drawing.Size(120, 23);
+            labelOSEK_BS.TabIndex = 18;
+            labelOSEK_BS.Text = "OSEK_BS";
 
             // textBoxOSEK_BS
             textBoxOSEK_BS.Location = new System.Drawing.Point(352, 56);
@@ -1846,12 +1846,12 @@ namespace Can32IniEditor
             // Disables and empties the bus-port fields when no section was found.
             CheckEDIABAS_XCtrlState();
 
-            // display eBaudrate
+            // display baudrate
             ParseBaudrate(); 
 
             // Must run before the units are selected. Selecting a unit looks up its channel in
             // this list by section name.
-            UpdateEBD_ChannelComboBox();
+            UpdateEDB_ChannelComboBox();
 
             // [TESTER_X] Sections
             comboBoxUnits.Items.Clear();
@@ -2030,7 +2030,7 @@ namespace Can32IniEditor
                     textBoxCAN_BTR0.Text  = ediabas_x_data.CAN_BTR0;
                     textBoxCAN_BTR1.Text  = ediabas_x_data.CAN_BTR1;
 
-                    // display eBaudrate
+                    // display baudrate
                     ParseBaudrate(); 
                 }
             }
@@ -2325,22 +2325,22 @@ namespace Can32IniEditor
 
             // set default CAN Port number
             // The sections come in no order, so the search repeats until no section uses the port.
-            int ckankey = 1;
+            int freePort = 1;
             bool portUsed = true;
             while (portUsed)
             {
                 portUsed = false;
                 foreach (EDIABAS_X_Data ediabas_x_data in ediabasSectionData.Values)
                 {
-                    if (ckankey == ediabas_x_data.CANPort)
+                    if (freePort == ediabas_x_data.CANPort)
                     {
-                        ckankey++;
+                        freePort++;
                         portUsed = true;
                     }
                 }
             }
             // This is only the starting value. The user can change it in the dialog.
-            dlg.CANPort = ckankey;
+            dlg.CANPort = freePort;
 
             // build section list
             foreach (string section in comboBoxEDIABAS.Items)
@@ -2415,11 +2415,11 @@ namespace Can32IniEditor
                 comboBoxEDIABAS.SelectedIndex = comboBoxEDIABAS.FindStringExact(section_name);
 
                 // Refreshes the channel list so that units can point at the new port.
-                UpdateEBD_ChannelComboBox();
+                UpdateEDB_ChannelComboBox();
 
                 CheckEDIABAS_XCtrlState();
 
-                // display eBaudrate
+                // display baudrate
                 ParseBaudrate(); 
             }
         }
@@ -2477,7 +2477,7 @@ namespace Can32IniEditor
                 CheckEDIABAS_XCtrlState();
                 // Rebuilds the channel list last, after the item is gone. A unit pointing at the
                 // removed section then shows no channel.
-                UpdateEBD_ChannelComboBox();
+                UpdateEDB_ChannelComboBox();
             }
         }
 
@@ -2607,7 +2607,7 @@ namespace Can32IniEditor
         /// Rebuilds the channel list from the bus-port names while keeping the chosen name, if it
         /// still exists.
         /// </summary>
-        private void UpdateEBD_ChannelComboBox()
+        private void UpdateEDB_ChannelComboBox()
         {
             string selectedSection = "";
             // The selection is captured before Clear, which resets it.
@@ -2671,17 +2671,17 @@ namespace Can32IniEditor
                 Tester_X_Data tester_x_data = (Tester_X_Data) testerSectionData[section];
                 if (tester_x_data != null)
                 {
-                    string  logging;
+                    string cl_speed;
                     if (Can32IniEditorDefines.INI_ACTIVE == comboBoxCL_Speed.SelectedItem.ToString())
                     {
-                        logging = Can32IniEditorDefines.INI_TRUE;
+                        cl_speed = Can32IniEditorDefines.INI_TRUE;
                     }
                     else
                     {
-                        logging = Can32IniEditorDefines.INI_FALSE;
+                        cl_speed = Can32IniEditorDefines.INI_FALSE;
                     }
 
-                    Can32IniManager.WriteCL_Speed(section, logging);
+                    Can32IniManager.WriteCL_Speed(section, cl_speed);
                     tester_x_data.CL_Speed = (Can32IniEditorDefines.INI_ACTIVE == comboBoxCL_Speed.SelectedItem.ToString()); // true, false
                 }
             }
@@ -3293,11 +3293,10 @@ namespace Can32IniEditor
             // offered as copy sources.
             DialogNewTesterSection dlg = new DialogNewTesterSection();
 
-            // The loop variable holds unit letters, despite its name.
-            foreach (string iniSection in comboBoxUnits.Items)
+            foreach (string unit in comboBoxUnits.Items)
             {
-                dlg.RemoveFreeUnit(iniSection);
-                dlg.AddUnit(iniSection);
+                dlg.RemoveFreeUnit(unit);
+                dlg.AddUnit(unit);
             }
 
             if (DialogResult.OK == dlg.ShowDialog())
@@ -3447,7 +3446,7 @@ namespace Can32IniEditor
         #endregion
 
         /// <summary>
-        /// set eBaudrate
+        /// set baudrate
         /// </summary>
         private void ComboBoxBaudrateSelectedIndexChanged(object sender, EventArgs e)
         {
