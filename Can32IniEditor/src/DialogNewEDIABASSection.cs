@@ -9,7 +9,7 @@ namespace Can32IniEditor
 	/// </summary>
 	public class DialogNewEDIABASSection : System.Windows.Forms.Form
 	{
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label labelTakeSettings;
         private System.Windows.Forms.TextBox textBoxCANPort;
         private System.Windows.Forms.Button buttonOK;
         private System.Windows.Forms.ComboBox comboBoxEDIABAS;
@@ -43,7 +43,7 @@ namespace Can32IniEditor
             this.comboBoxEDIABAS = new System.Windows.Forms.ComboBox();
             this.buttonOK = new System.Windows.Forms.Button();
             this.textBoxCANPort = new System.Windows.Forms.TextBox();
-            this.label2 = new System.Windows.Forms.Label();
+            this.labelTakeSettings = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // errorProvider
@@ -95,20 +95,20 @@ namespace Can32IniEditor
             this.textBoxCANPort.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.textBoxCANPort.TextChanged += new System.EventHandler(this.TextBoxCANPortTextChanged);
             // 
-            // label2
+            // labelTakeSettings
             // 
-            this.label2.Location = new System.Drawing.Point(8, 40);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(152, 23);
-            this.label2.TabIndex = 8;
-            this.label2.Text = "Einstellungen übernehmen";
+            this.labelTakeSettings.Location = new System.Drawing.Point(8, 40);
+            this.labelTakeSettings.Name = "labelTakeSettings";
+            this.labelTakeSettings.Size = new System.Drawing.Size(152, 23);
+            this.labelTakeSettings.TabIndex = 8;
+            this.labelTakeSettings.Text = "Einstellungen übernehmen";
             // 
             // DialogNewEDIABASSection
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
             this.ClientSize = new System.Drawing.Size(242, 103);
             this.Controls.Add(this.comboBoxEDIABAS);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.labelTakeSettings);
             this.Controls.Add(this.textBoxCANPort);
             this.Controls.Add(this.labelNumber);
             this.Controls.Add(this.buttonCancel);

@@ -8,12 +8,12 @@ namespace Can32IniEditor
 	/// </summary>
 	public class DialogNewTesterSection : System.Windows.Forms.Form
 	{
-        private System.Windows.Forms.Label label;
+        private System.Windows.Forms.Label labelUnit;
         private System.Windows.Forms.Button buttonCancel;
         private System.Windows.Forms.ComboBox comboBoxTakeSetting;
         private System.Windows.Forms.Button buttonOK;
         private System.Windows.Forms.ComboBox comboBoxUnit;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label labelTakeSetting;
 
 		public DialogNewTesterSection()
 		{
@@ -35,21 +35,21 @@ namespace Can32IniEditor
 
         private void InitializeComponent()
         {
-            this.label2 = new System.Windows.Forms.Label();
+            this.labelTakeSetting = new System.Windows.Forms.Label();
             this.comboBoxUnit = new System.Windows.Forms.ComboBox();
             this.buttonOK = new System.Windows.Forms.Button();
             this.comboBoxTakeSetting = new System.Windows.Forms.ComboBox();
             this.buttonCancel = new System.Windows.Forms.Button();
-            this.label = new System.Windows.Forms.Label();
+            this.labelUnit = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
-            // label2
+            // labelTakeSetting
             // 
-            this.label2.Location = new System.Drawing.Point(8, 40);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(144, 23);
-            this.label2.TabIndex = 1;
-            this.label2.Text = "Einstellungen übernehmen";
+            this.labelTakeSetting.Location = new System.Drawing.Point(8, 40);
+            this.labelTakeSetting.Name = "labelTakeSetting";
+            this.labelTakeSetting.Size = new System.Drawing.Size(144, 23);
+            this.labelTakeSetting.TabIndex = 1;
+            this.labelTakeSetting.Text = "Einstellungen übernehmen";
             // 
             // comboBoxUnit
             // 
@@ -83,13 +83,13 @@ namespace Can32IniEditor
             this.buttonCancel.TabIndex = 4;
             this.buttonCancel.Text = "Abbrechen";
             // 
-            // label
+            // labelUnit
             // 
-            this.label.Location = new System.Drawing.Point(8, 8);
-            this.label.Name = "label";
-            this.label.Size = new System.Drawing.Size(144, 23);
-            this.label.TabIndex = 0;
-            this.label.Text = "Unit";
+            this.labelUnit.Location = new System.Drawing.Point(8, 8);
+            this.labelUnit.Name = "labelUnit";
+            this.labelUnit.Size = new System.Drawing.Size(144, 23);
+            this.labelUnit.TabIndex = 0;
+            this.labelUnit.Text = "Unit";
             // 
             // DialogNewTesterSection
             // 
@@ -99,8 +99,8 @@ namespace Can32IniEditor
             this.Controls.Add(this.buttonCancel);
             this.Controls.Add(this.comboBoxTakeSetting);
             this.Controls.Add(this.comboBoxUnit);
-            this.Controls.Add(this.label2);
-            this.Controls.Add(this.label);
+            this.Controls.Add(this.labelTakeSetting);
+            this.Controls.Add(this.labelUnit);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -14,16 +14,16 @@ namespace Can32IniEditor
     /// </summary>
     internal class MainForm : System.Windows.Forms.Form
     {
-        private System.Windows.Forms.Panel panel;
+        private System.Windows.Forms.Panel panelView;
         private System.Windows.Forms.MainMenu mainMenu;
         private System.Windows.Forms.MenuItem menuItemInfo;
         private System.Windows.Forms.TextBox textBoxIniFile;
-        private System.Windows.Forms.Label label;
-        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Label labelIniFile;
+        private System.Windows.Forms.Panel panelIniFile;
         private System.Windows.Forms.Button buttonSelectFile;
         private System.Windows.Forms.MenuItem menuItemExit;
-        private System.Windows.Forms.MenuItem menuItem3;
-        private System.Windows.Forms.MenuItem menuItem;
+        private System.Windows.Forms.MenuItem menuItemHelp;
+        private System.Windows.Forms.MenuItem menuItemFile;
         #region Member
 
         private Can32IniView can32IniView = new Can32IniView();
@@ -44,7 +44,7 @@ namespace Can32IniEditor
             InitializeComponent();
             
             // init controls
-            panel.Controls.Add(can32IniView);
+            panelView.Controls.Add(can32IniView);
             can32IniView.Dock = DockStyle.Fill;
             
             // set default control state
@@ -63,32 +63,32 @@ namespace Can32IniEditor
         
         private void InitializeComponent()
         {
-            this.menuItem = new System.Windows.Forms.MenuItem();
-            this.menuItem3 = new System.Windows.Forms.MenuItem();
+            this.menuItemFile = new System.Windows.Forms.MenuItem();
+            this.menuItemHelp = new System.Windows.Forms.MenuItem();
             this.menuItemExit = new System.Windows.Forms.MenuItem();
             this.buttonSelectFile = new System.Windows.Forms.Button();
-            this.panel2 = new System.Windows.Forms.Panel();
-            this.label = new System.Windows.Forms.Label();
+            this.panelIniFile = new System.Windows.Forms.Panel();
+            this.labelIniFile = new System.Windows.Forms.Label();
             this.textBoxIniFile = new System.Windows.Forms.TextBox();
             this.menuItemInfo = new System.Windows.Forms.MenuItem();
             this.mainMenu = new System.Windows.Forms.MainMenu();
-            this.panel = new System.Windows.Forms.Panel();
-            this.panel2.SuspendLayout();
+            this.panelView = new System.Windows.Forms.Panel();
+            this.panelIniFile.SuspendLayout();
             this.SuspendLayout();
             // 
-            // menuItem
+            // menuItemFile
             // 
-            this.menuItem.Index = 0;
-            this.menuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            this.menuItemFile.Index = 0;
+            this.menuItemFile.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.menuItemExit});
-            this.menuItem.Text = "&Datei";
+            this.menuItemFile.Text = "&Datei";
             // 
-            // menuItem3
+            // menuItemHelp
             // 
-            this.menuItem3.Index = 1;
-            this.menuItem3.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            this.menuItemHelp.Index = 1;
+            this.menuItemHelp.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.menuItemInfo});
-            this.menuItem3.Text = "&Hilfe";
+            this.menuItemHelp.Text = "&Hilfe";
             // 
             // menuItemExit
             // 
@@ -105,23 +105,23 @@ namespace Can32IniEditor
             this.buttonSelectFile.Text = "...";
             this.buttonSelectFile.Click += new System.EventHandler(this.ButtonSelectFileClick);
             // 
-            // panel2
+            // panelIniFile
             // 
-            this.panel2.Controls.Add(this.buttonSelectFile);
-            this.panel2.Controls.Add(this.label);
-            this.panel2.Controls.Add(this.textBoxIniFile);
-            this.panel2.Location = new System.Drawing.Point(0, 0);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(688, 40);
-            this.panel2.TabIndex = 1;
+            this.panelIniFile.Controls.Add(this.buttonSelectFile);
+            this.panelIniFile.Controls.Add(this.labelIniFile);
+            this.panelIniFile.Controls.Add(this.textBoxIniFile);
+            this.panelIniFile.Location = new System.Drawing.Point(0, 0);
+            this.panelIniFile.Name = "panelIniFile";
+            this.panelIniFile.Size = new System.Drawing.Size(688, 40);
+            this.panelIniFile.TabIndex = 1;
             // 
-            // label
+            // labelIniFile
             // 
-            this.label.Location = new System.Drawing.Point(8, 8);
-            this.label.Name = "label";
-            this.label.Size = new System.Drawing.Size(144, 23);
-            this.label.TabIndex = 1;
-            this.label.Text = "Pfad zur Can32.ini Datei";
+            this.labelIniFile.Location = new System.Drawing.Point(8, 8);
+            this.labelIniFile.Name = "labelIniFile";
+            this.labelIniFile.Size = new System.Drawing.Size(144, 23);
+            this.labelIniFile.TabIndex = 1;
+            this.labelIniFile.Text = "Pfad zur Can32.ini Datei";
             // 
             // textBoxIniFile
             // 
@@ -141,29 +141,29 @@ namespace Can32IniEditor
             // mainMenu
             // 
             this.mainMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-            this.menuItem,
-            this.menuItem3});
+            this.menuItemFile,
+            this.menuItemHelp});
             // 
-            // panel
+            // panelView
             // 
-            this.panel.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panel.Location = new System.Drawing.Point(0, 35);
-            this.panel.Name = "panel";
-            this.panel.Size = new System.Drawing.Size(692, 520);
-            this.panel.TabIndex = 0;
+            this.panelView.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panelView.Location = new System.Drawing.Point(0, 35);
+            this.panelView.Name = "panelView";
+            this.panelView.Size = new System.Drawing.Size(692, 520);
+            this.panelView.TabIndex = 0;
             // 
             // MainForm
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
             this.ClientSize = new System.Drawing.Size(692, 555);
-            this.Controls.Add(this.panel2);
-            this.Controls.Add(this.panel);
+            this.Controls.Add(this.panelIniFile);
+            this.Controls.Add(this.panelView);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Menu = this.mainMenu;
             this.Name = "MainForm";
             this.Text = "Can32Ini Editor";
-            this.panel2.ResumeLayout(false);
+            this.panelIniFile.ResumeLayout(false);
             this.ResumeLayout(false);
         }
         
