@@ -8,12 +8,12 @@ namespace TestCsWin
     {
         private Button ButtonEnd;
         private Button ButtonInit;
-        private GroupBox groupBox1;
+        private GroupBox GroupJob;
         private TextBox TextEcu;
-        private Label label1;
+        private Label LabelEcu;
         private TextBox TextJob;
-        private Label label2;
-        private Label label3;
+        private Label LabelJob;
+        private Label LabelParam;
         private TextBox TextResults;
         private Button ButtonRun;
         private TextBox TextParam;
@@ -39,16 +39,16 @@ namespace TestCsWin
         {
             this.ButtonEnd = new System.Windows.Forms.Button();
             this.ButtonInit = new System.Windows.Forms.Button();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.GroupJob = new System.Windows.Forms.GroupBox();
             this.ButtonRun = new System.Windows.Forms.Button();
             this.TextParam = new System.Windows.Forms.TextBox();
-            this.label3 = new System.Windows.Forms.Label();
+            this.LabelParam = new System.Windows.Forms.Label();
             this.TextJob = new System.Windows.Forms.TextBox();
-            this.label2 = new System.Windows.Forms.Label();
+            this.LabelJob = new System.Windows.Forms.Label();
             this.TextEcu = new System.Windows.Forms.TextBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.LabelEcu = new System.Windows.Forms.Label();
             this.TextResults = new System.Windows.Forms.TextBox();
-            this.groupBox1.SuspendLayout();
+            this.GroupJob.SuspendLayout();
             this.SuspendLayout();
             // 
             // ButtonEnd
@@ -69,23 +69,23 @@ namespace TestCsWin
             this.ButtonInit.Text = "Init";
             this.ButtonInit.Click += new System.EventHandler(this.ButtonInit_Click);
             // 
-            // groupBox1
+            // GroupJob
             // 
-            this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            this.GroupJob.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.groupBox1.Controls.Add(this.ButtonRun);
-            this.groupBox1.Controls.Add(this.TextParam);
-            this.groupBox1.Controls.Add(this.label3);
-            this.groupBox1.Controls.Add(this.TextJob);
-            this.groupBox1.Controls.Add(this.label2);
-            this.groupBox1.Controls.Add(this.TextEcu);
-            this.groupBox1.Controls.Add(this.label1);
-            this.groupBox1.Location = new System.Drawing.Point(8, 64);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(712, 176);
-            this.groupBox1.TabIndex = 2;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "Job";
+            this.GroupJob.Controls.Add(this.ButtonRun);
+            this.GroupJob.Controls.Add(this.TextParam);
+            this.GroupJob.Controls.Add(this.LabelParam);
+            this.GroupJob.Controls.Add(this.TextJob);
+            this.GroupJob.Controls.Add(this.LabelJob);
+            this.GroupJob.Controls.Add(this.TextEcu);
+            this.GroupJob.Controls.Add(this.LabelEcu);
+            this.GroupJob.Location = new System.Drawing.Point(8, 64);
+            this.GroupJob.Name = "GroupJob";
+            this.GroupJob.Size = new System.Drawing.Size(712, 176);
+            this.GroupJob.TabIndex = 2;
+            this.GroupJob.TabStop = false;
+            this.GroupJob.Text = "Job";
             // 
             // ButtonRun
             // 
@@ -105,13 +105,13 @@ namespace TestCsWin
             this.TextParam.Size = new System.Drawing.Size(600, 22);
             this.TextParam.TabIndex = 2;
             // 
-            // label3
+            // LabelParam
             // 
-            this.label3.Location = new System.Drawing.Point(16, 96);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(80, 24);
-            this.label3.TabIndex = 11;
-            this.label3.Text = "Parameter:";
+            this.LabelParam.Location = new System.Drawing.Point(16, 96);
+            this.LabelParam.Name = "LabelParam";
+            this.LabelParam.Size = new System.Drawing.Size(80, 24);
+            this.LabelParam.TabIndex = 11;
+            this.LabelParam.Text = "Parameter:";
             // 
             // TextJob
             // 
@@ -122,13 +122,13 @@ namespace TestCsWin
             this.TextJob.Size = new System.Drawing.Size(600, 22);
             this.TextJob.TabIndex = 1;
             // 
-            // label2
+            // LabelJob
             // 
-            this.label2.Location = new System.Drawing.Point(16, 64);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(72, 24);
-            this.label2.TabIndex = 9;
-            this.label2.Text = "Job Name:";
+            this.LabelJob.Location = new System.Drawing.Point(16, 64);
+            this.LabelJob.Name = "LabelJob";
+            this.LabelJob.Size = new System.Drawing.Size(72, 24);
+            this.LabelJob.TabIndex = 9;
+            this.LabelJob.Text = "Job Name:";
             // 
             // TextEcu
             // 
@@ -139,13 +139,13 @@ namespace TestCsWin
             this.TextEcu.Size = new System.Drawing.Size(600, 22);
             this.TextEcu.TabIndex = 0;
             // 
-            // label1
+            // LabelEcu
             // 
-            this.label1.Location = new System.Drawing.Point(16, 32);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(40, 24);
-            this.label1.TabIndex = 7;
-            this.label1.Text = "ECU:";
+            this.LabelEcu.Location = new System.Drawing.Point(16, 32);
+            this.LabelEcu.Name = "LabelEcu";
+            this.LabelEcu.Size = new System.Drawing.Size(40, 24);
+            this.LabelEcu.TabIndex = 7;
+            this.LabelEcu.Text = "ECU:";
             // 
             // TextResults
             // 
@@ -167,14 +167,14 @@ namespace TestCsWin
             this.AutoScaleBaseSize = new System.Drawing.Size(6, 15);
             this.ClientSize = new System.Drawing.Size(728, 558);
             this.Controls.Add(this.TextResults);
-            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.GroupJob);
             this.Controls.Add(this.ButtonEnd);
             this.Controls.Add(this.ButtonInit);
             this.Name = "FormMain";
             this.Text = "TestCsNET32 for .NET2.0";
             this.Load += new System.EventHandler(this.FormMain_Load);
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
+            this.GroupJob.ResumeLayout(false);
+            this.GroupJob.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -6,7 +6,7 @@ namespace TestCsWin
 {
     public class FormRunning : System.Windows.Forms.Form
     {
-        private Label label1;
+        private Label LabelJobTitle;
         private Label LabelJob;
         private Button ButtonAbort;
         private Label LabelProgress;
@@ -58,7 +58,7 @@ namespace TestCsWin
         #region Windows Form Designer generated code
         private void InitializeComponent()
         {
-            this.label1 = new System.Windows.Forms.Label();
+            this.LabelJobTitle = new System.Windows.Forms.Label();
             this.LabelJob = new System.Windows.Forms.Label();
             this.LabelProgress = new System.Windows.Forms.Label();
             this.ButtonAbort = new System.Windows.Forms.Button();
@@ -67,13 +67,13 @@ namespace TestCsWin
             this.GroupProgress.SuspendLayout();
             this.SuspendLayout();
             // 
-            // label1
+            // LabelJobTitle
             // 
-            this.label1.Location = new System.Drawing.Point(16, 16);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(48, 16);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Job:";
+            this.LabelJobTitle.Location = new System.Drawing.Point(16, 16);
+            this.LabelJobTitle.Name = "LabelJobTitle";
+            this.LabelJobTitle.Size = new System.Drawing.Size(48, 16);
+            this.LabelJobTitle.TabIndex = 0;
+            this.LabelJobTitle.Text = "Job:";
             // 
             // LabelJob
             // 
@@ -127,7 +127,7 @@ namespace TestCsWin
             this.Controls.Add(this.ButtonAbort);
             this.Controls.Add(this.GroupProgress);
             this.Controls.Add(this.LabelJob);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.LabelJobTitle);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
