@@ -71,7 +71,7 @@ namespace Can32IniEditor
             // the terminating null. A missing file, section or key gives an empty string, and the
             // returned length is not used.
             StringBuilder temp = new StringBuilder(255);
-            int i = GetPrivateProfileString(IniSection, IniKey, "", temp, 255, this.m_IniFileName);
+            GetPrivateProfileString(IniSection, IniKey, "", temp, 255, this.m_IniFileName);
             return temp.ToString();
         }
 
@@ -80,7 +80,7 @@ namespace Can32IniEditor
         #region static Interface
 
         /// <summary>
-        /// static void IniWriteValue
+        /// static void IniWriteOneValue
         /// </summary>
         /// <param name="IniFileName"></param>
         /// <param name="IniSection"></param>
@@ -128,13 +128,13 @@ namespace Can32IniEditor
         {
             // The names come back NUL-separated in a 2048-byte buffer, and longer lists are cut
             // off. The imports bind to the ANSI entry points, hence Encoding.Default.
-            byte[] BIniFileName = new byte[2048];
-            GetPrivateProfileSectionNames(BIniFileName, BIniFileName.Length, IniFileName);
-            string strIniList = System.Text.Encoding.Default.GetString(BIniFileName);
+            byte[] sectionNames = new byte[2048];
+            GetPrivateProfileSectionNames(sectionNames, sectionNames.Length, IniFileName);
+            string strIniList = System.Text.Encoding.Default.GetString(sectionNames);
             // The zeroed rest of the buffer makes the result end in many empty strings. For
             // example, "A\0B\0\0..." gives "A", "B", "", "", and so on, and callers must skip the
             // empty ones.
-            return strIniList.Split((char) 0);
+            return strIniList.Split('\0');
         }
 
         /// <summary>

@@ -55,9 +55,7 @@ namespace TestCs
             // text.
             if (errorCode == 0) return "";
 
-            String errorText = API.apiErrorText();
-
-            return errorText;
+            return API.apiErrorText();
         }
 
         //-------------------------------------------------------------
