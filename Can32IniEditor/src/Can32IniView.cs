@@ -1484,7 +1484,7 @@ namespace Can32IniEditor
             textBoxOSEK_MaxWF.TabIndex = 48;
             textBoxOSEK_MaxWF.Text = "";
             textBoxOSEK_MaxWF.TextAlign = HorizontalAlignment.Right;
-            textBoxOSEK_MaxWF.TextChanged += new EventHandler(TextBoxOSEK_MaxWFChanged);
+            textBoxOSEK_MaxWF.TextChanged += new EventHandler(TextBoxOSEK_MaxWFTextChanged);
 
             // labelDIAG_Timeout
             labelDIAG_Timeout.FlatStyle = FlatStyle.System;
@@ -3183,7 +3183,7 @@ namespace Can32IniEditor
         /// <summary>
         /// Same unsigned integer rule.
         /// </summary>
-        private void TextBoxOSEK_MaxWFChanged(object sender, EventArgs e)
+        private void TextBoxOSEK_MaxWFTextChanged(object sender, EventArgs e)
         {
             if (comboBoxUnits.SelectedIndex != -1)
             {
