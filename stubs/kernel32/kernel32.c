@@ -171,6 +171,12 @@ static const char *line_end(const IniFile *ini)
     return (ini->size > 0 && memchr(ini->data, '\r', ini->size) != NULL) ? "\r\n" : "\n";
 }
 
+/* The line end to write before text added at the end of the file: none when the file ends in one. */
+static const char *open_end(const IniFile *ini, const char *eol)
+{
+    return ini->size > 0 && ini->data[ini->size - 1] != '\n' ? eol : "";
+}
+
 /* Writes data[0, cut) + insert + data[resume, size) to path. Returns 1 on success. */
 static int ini_save(const IniFile *ini, const char *path, size_t cut, const char *insert, size_t resume)
 {
@@ -277,9 +283,8 @@ long WritePrivateProfileString(const char *section, const char *key, const char 
         }
     } else {
         /* add the section at the end of the file, or create the file */
-        int open_line = ini.size > 0 && ini.data[ini.size - 1] != '\n';
         cut = resume = ini.size;
-        sprintf(text, "%s[%s]%s%s=%s%s", open_line ? eol : "", section, eol, key, value, eol);
+        sprintf(text, "%s[%s]%s%s=%s%s", open_end(&ini, eol), section, eol, key, value, eol);
     }
     ok = ini_save(&ini, path, cut, text, resume);
     free(text);
@@ -356,7 +361,7 @@ int WritePrivateProfileSection(const char *section, const char *entries, const c
     } else {
         /* add the section at the end of the file, or create the file */
         cut = resume = ini.size;
-        end += sprintf(end, "%s[%s]%s", ini.size > 0 && ini.data[ini.size - 1] != '\n' ? eol : "", section, eol);
+        end += sprintf(end, "%s[%s]%s", open_end(&ini, eol), section, eol);
     }
     for (entry = entries; *entry != '\0'; entry += strlen(entry) + 1) {
         end += sprintf(end, "%s%s", entry, eol);
