@@ -27,7 +27,7 @@ namespace TestCsWin.Tests
             get { return Modal.Field<TextBox>(this.form, "TextResults"); }
         }
 
-        private void Click(object owner, string button)
+        private static void Click(object owner, string button)
         {
             Modal.Field<Button>(owner, button).PerformClick();
         }
@@ -44,7 +44,7 @@ namespace TestCsWin.Tests
                     Modal.Field<TextBox>(dialog, "TextUnit").Text = "1";
                     Modal.Field<TextBox>(dialog, "TextApp").Text = "Test";
                 }
-                Modal.Field<Button>(dialog, "ButtonOK").PerformClick();
+                Click(dialog, "ButtonOK");
             });
         }
 
@@ -114,7 +114,7 @@ namespace TestCsWin.Tests
             {
                 shownAgainOver = this.Output.Text;
                 colour = this.Output.BackColor;
-                Modal.Field<Button>(dialog, "ButtonCancel").PerformClick();
+                Click(dialog, "ButtonCancel");
             })))
             {
                 Click(this.form, "ButtonInit");
@@ -156,7 +156,7 @@ namespace TestCsWin.Tests
         {
             Init(Interface(null));
 
-            Run("MOTOR", "IDENT", "", Modal.On<FormRunning>(running => this.Click(running, "ButtonAbort")));
+            Run("MOTOR", "IDENT", "", Modal.On<FormRunning>(running => Click(running, "ButtonAbort")));
 
             Assert.Equal(Color.Red, this.Output.BackColor);
             Assert.Contains("aborted", this.Output.Text);
